@@ -493,4 +493,112 @@ namespace nbfma
         }
     }
 
+    // The enums below carry the width of their native types in winbio_types.h (UCHAR is byte,
+    // ULONG is UInt32, a C enum is int). Members are added only where the project names one.
+
+    public enum WINBIO_BIR_PURPOSE : byte { }
+
+    public enum WINBIO_BIR_DATA_FLAGS : byte { }
+
+    public enum WINBIO_BIOMETRIC_SUBTYPE : byte { }
+
+    public enum WINBIO_SETTING_SOURCE_TYPE : UInt32 { }
+
+    public enum WINBIO_REJECT_DETAIL : UInt32 { }
+
+    public enum WINBIO_COMPONENT : UInt32 { }
+
+    public enum WINBIO_BIOMETRIC_TYPE : UInt32 { }
+
+    public enum WINBIO_PROPERTY_TYPE : UInt32 { }
+
+    public enum WINBIO_POOL_TYPE : UInt32 { }
+
+    public enum WINBIO_SESSION_FLAGS : UInt32 { }
+
+    public enum WINBIO_EVENT_TYPE : UInt32 { }
+
+    public enum WINBIO_BIOMETRIC_SENSOR_SUBTYPE : UInt32 { }
+
+    public enum WINBIO_CREDENTIAL_TYPE : int { }
+
+    public enum WINBIO_CREDENTIAL_STATE : int { }
+
+    public enum WINBIO_CREDENTIAL_FORMAT : int { }
+
+    /// <summary>
+    /// Type says which member of the union that follows it holds the identity: 76 bytes in all.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit)]
+    public struct WINBIO_IDENTITY
+    {
+        [FieldOffset(0)] public UInt32 Type;
+        [FieldOffset(4)] public UInt32 Null;
+        [FieldOffset(4)] public UInt32 Wildcard;
+        [FieldOffset(4)] public Guid TemplateGuid;
+        [FieldOffset(4)] public ACCOUNT_SID AccountSid;
+
+        public unsafe struct ACCOUNT_SID
+        {
+            public UInt32 Size;
+            public fixed byte Data[68];
+        }
+    }
+
+    /// <summary>
+    /// The size and offset of one block of a WINBIO_BIR.
+    /// </summary>
+    public struct WINBIO_BIR_DATA
+    {
+        public UInt32 Size;
+        public UInt32 Offset;
+    }
+
+    /// <summary>
+    /// Each block gives where its data lies from the start of the BIR: 32 bytes in all.
+    /// </summary>
+    public struct WINBIO_BIR
+    {
+        public WINBIO_BIR_DATA HeaderBlock;
+        public WINBIO_BIR_DATA StandardDataBlock;
+        public WINBIO_BIR_DATA VendorDataBlock;
+        public WINBIO_BIR_DATA SignatureBlock;
+    }
+
+    /// <summary>
+    /// Type says which member of Parameters the event fills: 92 bytes in all.
+    /// </summary>
+    public struct WINBIO_EVENT
+    {
+        public WINBIO_EVENT_TYPE Type;
+        public PARAMETERS Parameters;
+
+        [StructLayout(LayoutKind.Explicit)]
+        public struct PARAMETERS
+        {
+            [FieldOffset(0)] public UNCLAIMED Unclaimed;
+            [FieldOffset(0)] public UNCLAIMED_IDENTIFY UnclaimedIdentify;
+            [FieldOffset(0)] public ERROR Error;
+        }
+
+        public struct UNCLAIMED
+        {
+            public UInt32 UnitId;
+            public WINBIO_REJECT_DETAIL RejectDetail;
+        }
+
+        public struct UNCLAIMED_IDENTIFY
+        {
+            public UInt32 UnitId;
+            public WINBIO_IDENTITY Identity;
+            public WINBIO_BIOMETRIC_SUBTYPE SubFactor;
+            public WINBIO_REJECT_DETAIL RejectDetail;
+        }
+
+        public struct ERROR
+        {
+            public Int32 ErrorCode;
+        }
+    }
+
 }
