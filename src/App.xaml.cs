@@ -23,12 +23,18 @@ namespace nbfma
             WBFCore.WinBioGetEnabledSetting(ref Value, ref Source);
             if (Value)
             {
+                // An argument that is not a unit number ("-1", "abc") quits, as no argument does.
+                UInt32 UnitId;
+                if (!UInt32.TryParse(e.Args[0], out UnitId))
+                {
+                    App.Current.Shutdown();
+                    return;
+                }
+
                 MainWindow MyWindow = new MainWindow();
                 try
                 {
-                    // Convert.ToUInt32 throws on "-1", "abc" or anything above 4294967295. The
-                    // finally shows the window before that exception propagates.
-                    MyWindow.SetSystemBioUnitID(Convert.ToUInt32(e.Args[0]));
+                    MyWindow.SetSystemBioUnitID(UnitId);
                 }
                 finally
                 {

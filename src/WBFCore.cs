@@ -58,7 +58,7 @@ namespace nbfma
         /// <param name="SampleSize">An integer that specifies the size, in bytes, of the biometric sample returned.</param>
         /// <param name="RejectDetail">A pointer to a variable that returns additional information about a verification or identification failure.</param>
         [DllImport("Winbio.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern UInt32 WinBioCaptureSample(IntPtr SessionHandle, WINBIO_BIR_PURPOSE purpose, WINBIO_BIR_DATA_FLAGS Flags, ref UInt32 UnitId, ref WINBIO_BIR Sample, ref int SampleSize, ref WINBIO_REJECT_DETAIL RejectDetail);
+        public static extern unsafe UInt32 WinBioCaptureSample(IntPtr SessionHandle, WINBIO_BIR_PURPOSE purpose, WINBIO_BIR_DATA_FLAGS Flags, ref UInt32 UnitId, ref WINBIO_BIR* Sample, ref int SampleSize, ref WINBIO_REJECT_DETAIL RejectDetail);
 
         /// <summary>
         /// The WinBioCaptureSampleWithCallback function asynchronously samples raw biometric input from a sensor associated with the user identity of the calling process.
@@ -253,7 +253,7 @@ namespace nbfma
         /// <param name="PropertyBuffer">A pointer to a pointer to a buffer that receives a value of the specified property</param>
         /// <param name="PropertyBufferSize">A pointer to an integer that receives the size, in bytes, of the property value that was returned</param>
         [DllImport("Winbio.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern UInt32 WinBioGetProperty(IntPtr SessionHandle, WINBIO_PROPERTY_TYPE PropertyType, UInt32 PropertyId, [Optional] UInt32 UnidId, [Optional] WINBIO_IDENTITY Identity, [Optional] WINBIO_BIOMETRIC_SUBTYPE SubFactor, ref IntPtr PropertyBuffer, ref int PropertyBufferSize);
+        public static extern UInt32 WinBioGetProperty(IntPtr SessionHandle, WINBIO_PROPERTY_TYPE PropertyType, UInt32 PropertyId, [Optional] UInt32 UnidId, [Optional] IntPtr Identity, [Optional] WINBIO_BIOMETRIC_SUBTYPE SubFactor, ref IntPtr PropertyBuffer, ref int PropertyBufferSize);
 
         /// <summary>
         /// The WinBioIdentify function identifies the user who is associated with the identification biometric input by sampling raw input and comparing the resulting sample to the selected template database.
@@ -391,7 +391,7 @@ namespace nbfma
         /// <param name="Match">A pointer to a variable that receives the result of the operation.</param>
         /// <param name="RejectDetail">A pointer to a variable that returns additional information about a verification failure.</param>
         [DllImport("Winbio.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern UInt32 WinBioVerify(IntPtr SessionHandle, WINBIO_IDENTITY Identity, WINBIO_BIOMETRIC_SENSOR_SUBTYPE SubFactor, ref UInt32 UnitId, ref bool Match, ref WINBIO_REJECT_DETAIL RejectDetail);
+        public static extern UInt32 WinBioVerify(IntPtr SessionHandle, ref WINBIO_IDENTITY Identity, WINBIO_BIOMETRIC_SENSOR_SUBTYPE SubFactor, ref UInt32 UnitId, ref bool Match, ref WINBIO_REJECT_DETAIL RejectDetail);
 
         /// <summary>
         /// The WinBioVerifyWithCallback function is used to verify that a sample associated with the calling process user identity matches an administrator-specified user asynchronously.
@@ -402,7 +402,7 @@ namespace nbfma
         /// <param name="VerifyCallback">A pointer to a callback function that synchronously receives the result of the verification operation when it is complete.</param>
         /// <param name="VerifyCallbackContext">A pointer to a user-defined value that is returned in the VerifyCallback callback and can be used to maintain state in an asynchronous script.</param>
         [DllImport("Winbio.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern UInt32 WinBioVerifyWithCallback(IntPtr SessionHandle, WINBIO_IDENTITY Identity, WINBIO_BIOMETRIC_SENSOR_SUBTYPE SubFactor, WINBIO_VERIFY_CALLBACK VerifyCallback, IntPtr VerifyCallbackContext);
+        public static extern UInt32 WinBioVerifyWithCallback(IntPtr SessionHandle, ref WINBIO_IDENTITY Identity, WINBIO_BIOMETRIC_SENSOR_SUBTYPE SubFactor, WINBIO_VERIFY_CALLBACK VerifyCallback, IntPtr VerifyCallbackContext);
 
         /// <summary>
         /// The WinBioWait function waits for an asynchronous operation to complete or for a callback routine to be executed.
@@ -438,21 +438,21 @@ namespace nbfma
         /// <summary>
         /// The delegate given to WinBioRegisterEventMonitor is called for every event until
         /// WinBioUnregisterEventMonitor runs, not just once. It must stay referenced for that whole
-        /// span, and unregistering has to come before WinBioCloseSession. WINBIO_EVENT arrives by
-        /// value, so its managed layout has to match the native one field for field. Otherwise
-        /// every member after the first mismatch is read from the wrong offset.
+        /// span, and unregistering has to come before WinBioCloseSession. Event points to a
+        /// WINBIO_EVENT that Winbio allocates: read it with Marshal.PtrToStructure, whose managed
+        /// layout has to match the native one field for field, and release it with WinBioFree.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-        public delegate void WINBIO_EVENT_CALLBACK(IntPtr EventCallbackContext, Int32 OperationStatus, WINBIO_EVENT Event);
+        public delegate void WINBIO_EVENT_CALLBACK(IntPtr EventCallbackContext, Int32 OperationStatus, IntPtr Event);
 
         /// <summary>
         /// UnitId, Identity and SubFactor describe a match only when OperationStatus is success,
-        /// and they are not meaningful on failure. Identity is passed by value, so the callback
-        /// receives a copy that it may keep. The call may come from a thread other than the WPF UI
+        /// and they are not meaningful on failure. Identity points to memory that is valid only
+        /// during the call: copy it to keep it. The call may come from a thread other than the WPF UI
         /// thread, so any window update made from here goes through the Dispatcher.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-        public delegate void WINBIO_IDENTIFY_CALLBACK(IntPtr IdentifyCallbackContext, Int32 OperationStatus, UInt32 UnitId, WINBIO_IDENTITY Identity, WINBIO_BIOMETRIC_SUBTYPE SubFactor, WINBIO_REJECT_DETAIL RejectDetail);
+        public delegate void WINBIO_IDENTIFY_CALLBACK(IntPtr IdentifyCallbackContext, Int32 OperationStatus, UInt32 UnitId, ref WINBIO_IDENTITY Identity, WINBIO_BIOMETRIC_SUBTYPE SubFactor, WINBIO_REJECT_DETAIL RejectDetail);
 
         /// <summary>
         /// UnitId is the unit the user touched. It can be compared with the unit number that the
