@@ -247,13 +247,13 @@ namespace nbfma
         /// <param name="SessionHandle">A handle that identifies the session in which to retrieve the property value</param>
         /// <param name="PropertyType">A WINBIO_PROPERTY_TYPE value that indicates the type of object to retrieve the property from</param>
         /// <param name="PropertyId">An unsigned integer that identifies the property to write</param>
-        /// <param name="UnidId">Optional Parameter: An unsigned integer containing the biometric unit number</param>
+        /// <param name="UnitId">Optional Parameter: An unsigned integer containing the biometric unit number</param>
         /// <param name="Identity">Optional Parameter: A pointer to a WINBIO_IDENTITY structure containing the identity of the target template to retrieve a property from</param>
         /// <param name="SubFactor">Optional Parameter: The subfactor of the target biometric template from which to retrieve a property</param>
         /// <param name="PropertyBuffer">A pointer to a pointer to a buffer that receives a value of the specified property</param>
         /// <param name="PropertyBufferSize">A pointer to an integer that receives the size, in bytes, of the property value that was returned</param>
         [DllImport("Winbio.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern UInt32 WinBioGetProperty(IntPtr SessionHandle, WINBIO_PROPERTY_TYPE PropertyType, UInt32 PropertyId, [Optional] UInt32 UnidId, [Optional] IntPtr Identity, [Optional] WINBIO_BIOMETRIC_SUBTYPE SubFactor, ref IntPtr PropertyBuffer, ref int PropertyBufferSize);
+        public static extern UInt32 WinBioGetProperty(IntPtr SessionHandle, WINBIO_PROPERTY_TYPE PropertyType, UInt32 PropertyId, [Optional] UInt32 UnitId, [Optional] IntPtr Identity, [Optional] WINBIO_BIOMETRIC_SUBTYPE SubFactor, ref IntPtr PropertyBuffer, ref int PropertyBufferSize);
 
         /// <summary>
         /// The WinBioIdentify function identifies the user who is associated with the identification biometric input by sampling raw input and comparing the resulting sample to the selected template database.
